@@ -34,17 +34,15 @@ public partial class ManageSite_Nsearch_Search : System.Web.UI.Page
     public string GetNum(int caseNum, string sousuo, string siteUrl)
     {
         string re = "0";
-        string sw = siteUrl;
         XMLHTTP xmlhttp = new XMLHTTP();
-        xmlhttp.open("GET", sousuo + sw, false, null, null);
+        xmlhttp.open("GET", sousuo + siteUrl, false, null, null);
         xmlhttp.setRequestHeader("Content-Type", "text/xml");
         xmlhttp.setRequestHeader("Content-Type", "utf-8");
         xmlhttp.setRequestHeader("CONTENT-TYPE", "application/x-www-form-urlencoded");
-        string aa = "";
 
         try
         {
-            xmlhttp.send(aa);
+            xmlhttp.send("");
         }
         catch (Exception)
         {
@@ -106,10 +104,10 @@ public partial class ManageSite_Nsearch_Search : System.Web.UI.Page
             if ((dataurl.IndexOf(sTemp) > -1) && (dataurl.IndexOf(eTemp) > -1))
             {
                 sArr = dataurl.Split(new string[] { sTemp }, StringSplitOptions.None);
-                sStart = sArr[1].ToString();
+                sStart = sArr[1];
                 eArr = sStart.Split(new string[] { eTemp }, StringSplitOptions.None);
-                sEnd = eArr[1].ToString();
-                re = eArr[0].ToString();
+                sEnd = eArr[1];
+                re = eArr[0];
             }
         }
 
