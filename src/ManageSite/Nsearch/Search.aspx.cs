@@ -50,7 +50,7 @@ public partial class ManageSite_Nsearch_Search : System.Web.UI.Page
 
         if (xmlhttp.readyState == 4 && xmlhttp.status == 200 && !string.IsNullOrEmpty(xmlhttp.responseText))
         {
-            string dataurl = xmlhttp.responseText;
+            string html = xmlhttp.responseText;
             string sTemp = "{test{test}}";
             string eTemp = "{crystal{crystal}}";
             string sStart;
@@ -101,9 +101,9 @@ public partial class ManageSite_Nsearch_Search : System.Web.UI.Page
                     break;
             }
 
-            if ((dataurl.IndexOf(sTemp) > -1) && (dataurl.IndexOf(eTemp) > -1))
+            if ((html.IndexOf(sTemp) > -1) && (html.IndexOf(eTemp) > -1))
             {
-                sArr = dataurl.Split(new string[] { sTemp }, StringSplitOptions.None);
+                sArr = html.Split(new string[] { sTemp }, StringSplitOptions.None);
                 sStart = sArr[1];
                 eArr = sStart.Split(new string[] { eTemp }, StringSplitOptions.None);
                 sEnd = eArr[1];
